@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using QuasaRio.BraraRia.Models.BaseModels;
+
+namespace QuasaRio.BraraRia.Models.Merchant
+{
+    /// <summary>
+    /// 文件上传响应
+    /// </summary>
+    /// <remarks>
+    /// 文件上传返回参数
+    /// </remarks>
+    public class UploadFileResult : BaseResult
+    {
+        /// <summary>
+        /// 文件URL
+        /// </summary>
+        /// <remarks>
+        /// 文件URL
+        /// </remarks>
+        [JsonProperty("fileUrl")]
+        public string FileUrl { get; set; } = string.Empty;
+    }
+}
