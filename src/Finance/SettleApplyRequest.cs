@@ -5,8 +5,7 @@ using QuasaRio.BraraRia.Models.BaseModels;
 namespace QuasaRio.BraraRia.Models.Finance;
 
 /// <summary>
-/// Withdrawal request. Its path is the account query endpoint, not a settle endpoint, so check it
-/// against the platform before relying on it.
+/// Withdrawal request, sent to the settlement apply endpoint.
 /// </summary>
 public class SettleApplyRequest : BaseRequest
 {
@@ -15,7 +14,7 @@ public class SettleApplyRequest : BaseRequest
    /// neither sent nor signed.
    /// </summary>
    [JsonIgnore]
-   internal string ApiUrl => "merchant/accountQuery";
+   internal string ApiUrl => "merchant/settleApply";
 
    /// <summary>
    /// 商户编号

@@ -20,7 +20,6 @@ namespace QuasaRio.BraraRia.Models.Merchant
         /// 商户账户信息（JSON字符串）
         /// </summary>
         [JsonProperty("accountInfo")]
-        [JsonIgnore]
         public string AccountInfoJson { get; set; } = string.Empty;
 
         /// <summary>

@@ -320,7 +320,6 @@ namespace QuasaRio.BraraRia.Models.Merchant
         /// JSON序列化的收益人信息
         /// </summary>
         [JsonProperty("beneficiaryInfo")]
-        [JsonIgnore]
         public string BeneficiaryInfoJson { get; set; } = string.Empty;
 
         /// <summary>

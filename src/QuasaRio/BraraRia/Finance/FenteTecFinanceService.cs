@@ -223,6 +223,7 @@ namespace QuasaRio.BraraRia.Finance
             var transfer_apply = await BatchTransferApply(new BatchTransferApplyRequest()
             {
                 MerchantNo = request.MerchantNo,
+                NotifyUrl = request.NotifyUrl,
                 Details = new List<BatchTransferApplyRequestDetail>()
                 {
                     new BatchTransferApplyRequestDetail()
