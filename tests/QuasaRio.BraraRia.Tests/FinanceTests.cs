@@ -1,5 +1,6 @@
 using QuasaRio.BraraRia.Finance;
 using QuasaRio.BraraRia.Models.Finance;
+using static QuasaRio.BraraRia.Tests.StandInFixture;
 
 namespace QuasaRio.BraraRia.Tests;
 
@@ -7,7 +8,6 @@ namespace QuasaRio.BraraRia.Tests;
 public class FinanceTests(StandInFixture fixture)
 {
     private readonly IFenteTecFinanceService finance = fixture.Get<IFenteTecFinanceService>();
-    private static string NewNo() => Guid.NewGuid().ToString("N")[..20];
 
     [Fact]
     public async Task SettleApply_is_sent_to_the_settle_endpoint_and_found_by_QuerySettle()

@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using QuasaRio.BraraRia.Merchant;
 using QuasaRio.BraraRia.Models.BaseModels;
 using QuasaRio.BraraRia.Models.Merchant;
+using static QuasaRio.BraraRia.Tests.StandInFixture;
 
 namespace QuasaRio.BraraRia.Tests;
 
@@ -10,7 +11,6 @@ namespace QuasaRio.BraraRia.Tests;
 public class MerchantTests(StandInFixture fixture)
 {
     private readonly IFenteTecMerchant merchant = fixture.Get<IFenteTecMerchant>();
-    private static string NewNo() => Guid.NewGuid().ToString("N")[..20];
 
     [Fact]
     public async Task UploadImage_and_UploadFile_answer_a_fileUrl_that_serves_the_bytes_back()

@@ -1,6 +1,7 @@
 using QuasaRio.BraraRia.Models.BaseModels;
 using QuasaRio.BraraRia.Models.Payment;
 using QuasaRio.BraraRia.Payment;
+using static QuasaRio.BraraRia.Tests.StandInFixture;
 
 namespace QuasaRio.BraraRia.Tests;
 
@@ -8,7 +9,6 @@ namespace QuasaRio.BraraRia.Tests;
 public class PaymentTests(StandInFixture fixture)
 {
     private readonly IBraraRia payment = fixture.Get<IBraraRia>();
-    private static string NewNo() => Guid.NewGuid().ToString("N")[..20];
 
     public static TheoryData<string> Channels => new() { "trade/jsapi", "trade/appPay", "trade/h5Pay", "trade/nativePay", "trade/microPay" };
 

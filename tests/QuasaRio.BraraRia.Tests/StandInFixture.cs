@@ -49,6 +49,11 @@ public sealed class StandInFixture : IAsyncLifetime
         return services.BuildServiceProvider();
     }
 
+    /// <summary>
+    /// A fresh order, merchant or request number, so that no test finds another's records.
+    /// </summary>
+    public static string NewNo() => Guid.NewGuid().ToString("N")[..20];
+
     public T Get<T>() where T : notnull => Provider.GetRequiredService<T>();
 
     /// <summary>
