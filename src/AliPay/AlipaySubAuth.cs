@@ -270,14 +270,12 @@ namespace QuasaRio.BraraRia.Models.AliPay
         /// 签约身份信息
         /// </summary>
         [Required]
-        [MaxLength(32)]
         [JsonProperty("authIdentityInfo")]
         public AuthIdentityInfo AuthIdentityInfo { get; set; } = new AuthIdentityInfo();
 
         /// <summary>
         /// 金融机构信息
         /// </summary>
-        [MaxLength(32)]
         [JsonProperty("financialOrgInfo")]
         public FinancialOrgInfo FinancialOrgInfo { get; set; } = new FinancialOrgInfo();
 
@@ -290,7 +288,6 @@ namespace QuasaRio.BraraRia.Models.AliPay
         /// <summary>
         /// 业务支持信息
         /// </summary>
-        [MaxLength(32)]
         [JsonProperty("supportCredentials")]
         public SupportCredentials SupportCredentials { get; set; } = new SupportCredentials();
 
@@ -693,7 +690,7 @@ namespace QuasaRio.BraraRia.Models.AliPay
         /// 证件反面照
         /// </summary>
         [StringLength(256, ErrorMessage = "图片标识长度不能超过256个字符")]
-        [RegularExpression(@".+\.(jpg|png)?$", ErrorMessage = "仅支持jpg/png格式")]
+        [RegularExpression(@".+\.(jpg|png)$", ErrorMessage = "仅支持jpg/png格式")]
         [JsonProperty("cardBackImg")]
         public string CardBackImg { get; set; } = String.Empty;
     }

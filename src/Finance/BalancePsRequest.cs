@@ -91,7 +91,7 @@ namespace QuasaRio.BraraRia.Models.Finance
         /// <remarks>
         /// 服务器异步通知，最大256个字节例如：https://www.abc.com/FenteTec/notify/odId
         /// </remarks>
-        [StringLength(32)]
+        [StringLength(256)]
         [JsonProperty("notifyUrl")]
         public string NotifyUrl { get; set; } = string.Empty;
     }

@@ -52,7 +52,7 @@ namespace QuasaRio.BraraRia.Models.Merchant
         [StringLength(255, ErrorMessage = "通知地址长度不能超过255个字符")]
         [Url(ErrorMessage = "通知地址必须是有效的URL格式")]
         [JsonProperty("notifyUrl")]
-        public string NotifyUrl { get; set; } = string.Empty;
+        public string? NotifyUrl { get; set; }
 
     }
 }

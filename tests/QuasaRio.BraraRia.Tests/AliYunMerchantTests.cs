@@ -20,7 +20,7 @@ public class AliYunMerchantTests(StandInFixture fixture)
             LegalPersonInfo = new LegalPersonInfo { PersonName = "Li Lei" },
             BenefitPersonInfo = new BenefitPersonInfo { PersonName = "Han Meimei" },
         };
-        var result = await alipay.AliYunAuthApply(request);
+        var result = await alipay.AliYunAuthApply(StandInFixture.Valid(request));
         Assert.True(result.IsSucceed, result.Message);
         return request;
     }

@@ -65,11 +65,11 @@ public class FinanceTests(StandInFixture fixture)
     public async Task BalancePs_is_found_by_QueryBalancePs()
     {
         var outPsNo = NewNo();
-        var subsidy = await finance.BalancePs(new BalancePsRequest
+        var subsidy = await finance.BalancePs(Valid(new BalancePsRequest
         {
-            MerchantNo = NewNo(), OutPsNo = outPsNo,
+            MerchantNo = NewNo(), OutPsNo = outPsNo, NotifyUrl = "https://www.example.com/notify/balance-ps/" + outPsNo,
             PsDetail = { new PsDetail { OutSubPsNo = NewNo(), InMerchantNo = "50001", Amount = 10, InAccountType = "WX" } },
-        });
+        }));
         Assert.True(subsidy.IsSucceed, subsidy.Message);
 
         var query = await finance.QueryBalancePs(new QueryBalancePsRequest { OutPsNo = outPsNo });

@@ -81,7 +81,7 @@ public class MerchantTests(StandInFixture fixture)
                 MerchantNo = merchantNo, RequestNo = NewNo(), FeeInfo = { new FeeInfo { FeeCode = "ALIPAY", FeeRate = "0.30" } },
             }),
             "merchant/settleModify" => await merchant.MerchantSettleModify(new MerchantSettleModifyRequest { MerchantNo = merchantNo, RequestNo = NewNo(), BankAccountNo = "6222000011112222" }),
-            _ => await merchant.MerchantSettleApply(new MerchantSettleApplyRequest { MerchantNo = merchantNo, RequestNo = NewNo(), SettleAmount = 1200 }),
+            _ => await merchant.MerchantSettleApply(Valid(new MerchantSettleApplyRequest { MerchantNo = merchantNo, RequestNo = NewNo(), SettleAmount = 1200 })),
         };
 
         Assert.True(result.IsSucceed, result.Message);

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
 using System.Text;
 using Microsoft.AspNetCore.Builder;
@@ -55,6 +56,16 @@ public sealed class StandInFixture : IAsyncLifetime
     public static string NewNo() => Guid.NewGuid().ToString("N")[..20];
 
     public T Get<T>() where T : notnull => Provider.GetRequiredService<T>();
+
+    /// <summary>
+    /// Validates a request by its data annotations, as a caller does before sending it.
+    /// </summary>
+    public static T Valid<T>(T request) where T : notnull
+    {
+        var errors = new List<ValidationResult>();
+        Assert.True(Validator.TryValidateObject(request, new ValidationContext(request), errors, true), string.Join("; ", errors));
+        return request;
+    }
 
     /// <summary>
     /// The paths sent since the given count of recorded requests.
