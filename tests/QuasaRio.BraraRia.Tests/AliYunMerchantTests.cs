@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using QuasaRio.BraraRia.AliYunMerchant;
 using QuasaRio.BraraRia.Models.AliPay;
+using static QuasaRio.BraraRia.Tests.StandInFixture;
 
 namespace QuasaRio.BraraRia.Tests;
 
@@ -13,14 +14,14 @@ public class AliYunMerchantTests(StandInFixture fixture)
     {
         var request = new AliAuthApplyRequest
         {
-            AlipaySubMchId = Guid.NewGuid().ToString("N"),
-            OutBizNo = Guid.NewGuid().ToString("N"),
+            AlipaySubMchId = NewNo(),
+            OutBizNo = NewNo(),
             ContactPersonInfo = new ContactPersonInfo { ContactName = "Li Lei", ContactPhoneNo = "13800000000" },
             CertificateInfo = new CertificateInfo { CertType = "BUSINESS_LICENSE", CertNo = "91110000" },
             LegalPersonInfo = new LegalPersonInfo { PersonName = "Li Lei" },
             BenefitPersonInfo = new BenefitPersonInfo { PersonName = "Han Meimei" },
         };
-        var result = await alipay.AliYunAuthApply(StandInFixture.Valid(request));
+        var result = await alipay.AliYunAuthApply(Valid(request));
         Assert.True(result.IsSucceed, result.Message);
         return request;
     }

@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using QuasaRio.BraraRia.Models.WxPay;
 using QuasaRio.BraraRia.WxMerchant;
+using static QuasaRio.BraraRia.Tests.StandInFixture;
 
 namespace QuasaRio.BraraRia.Tests;
 
@@ -13,9 +14,9 @@ public class WxMerchantTests(StandInFixture fixture)
     {
         var request = new WxAuthApplyRequest
         {
-            WxSubMchId = Guid.NewGuid().ToString("N"),
+            WxSubMchId = NewNo(),
             ChannelId = "C1",
-            BusinessCode = Guid.NewGuid().ToString("N"),
+            BusinessCode = NewNo(),
             ContactInfo = new ContactInfo { Name = "Li Lei", Mobile = "13800000000" },
             SubjectInfo = new SubjectInfo { SubjectType = "SUBJECT_TYPE_ENTERPRISE" },
             BusinessLicenceInfo = new BusinessLicenceInfo { LicenceNumber = "91110000" },
@@ -58,7 +59,7 @@ public class WxMerchantTests(StandInFixture fixture)
     [Fact]
     public async Task SubAppidBind_is_found_by_QuerySubConfig()
     {
-        var wxSubMchId = Guid.NewGuid().ToString("N");
+        var wxSubMchId = NewNo();
         var bind = await wechat.SubAppidBind(new SubAppidBindRequest { WxSubMchId = wxSubMchId, WxAppId = "wx123" });
         Assert.True(bind.IsSucceed, bind.Message);
 
