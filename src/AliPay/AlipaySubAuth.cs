@@ -27,11 +27,10 @@ namespace QuasaRio.BraraRia.Models.AliPay
         internal string ApiUrl { get { return "alipay/merchant/authApply"; } }
         #region Request
         /// <summary>
-        /// Sent as "contactPersonInfo", but it is built from ContactPersonInfo, not from any
-        /// beneficiary data, whatever the property name suggests.
+        /// Sent as "contactPersonInfo", built from ContactPersonInfo.
         /// </summary>
         [JsonProperty("contactPersonInfo")]
-        public string? BeneficiaryInfoJson
+        public string? ContactPersonInfoJson
         {
             get
             {
@@ -203,7 +202,7 @@ namespace QuasaRio.BraraRia.Models.AliPay
                 {
                     NullValueHandling = NullValueHandling.Ignore // 在序列化时忽略空值属性
                 });
-                // Overwrites any value assigned earlier through BeneficiaryInfoJson.
+                // Overwrites any value assigned earlier through ContactPersonInfoJson.
                 _ContactPersonInfoJson = FentetecTools.Encrypt(jsonraw, AppKey);
             }
             // Same pattern as above: serialize, encrypt with AppKey, then store.
