@@ -24,7 +24,7 @@ namespace QuasaRio.BraraRia.Models.Finance
         /// 长度最大2000字节
         /// </remarks>
         [JsonProperty("details")]
-        public string detailsJson
+        public string DetailsJson
         {
             // Details is sent as a JSON string under "details"; the typed list is JsonIgnore'd and
             // serialized here at send time.
