@@ -102,7 +102,7 @@ namespace QuasaRio.BraraRia.Models.Payment
         /// 出款商户号
         /// </summary>
         [JsonProperty("outMerchatNo")]
-        public string OutMerchatNo { get; set; } = string.Empty;
+        public string OutMerchantNo { get; set; } = string.Empty;
 
         /// <summary>
         /// 退回金额，单位为分
