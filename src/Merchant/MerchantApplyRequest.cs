@@ -572,13 +572,12 @@ namespace QuasaRio.BraraRia.Models.Merchant
             // untouched, so a previously assigned string is still sent as is.
             if (BeneficiaryInfo.Count > 0)
             {
-                // This local shadows the BeneficiaryInfoJson property; it holds the plain JSON
-                // only, and the encrypted result goes to the backing field so that the property
+                // The encrypted result goes to the backing field so that the BeneficiaryInfoJson
                 // getter returns it in place of re-serializing the list.
-                var BeneficiaryInfoJson = JsonConvert.SerializeObject(BeneficiaryInfo, new JsonSerializerSettings {
+                var json = JsonConvert.SerializeObject(BeneficiaryInfo, new JsonSerializerSettings {
                     NullValueHandling = NullValueHandling.Ignore
                 });
-                _BeneficiaryInfoJson = FentetecTools.Encrypt(BeneficiaryInfoJson, AppKey);// 入件受益人列表信息 [必填] 子对象
+                _BeneficiaryInfoJson = FentetecTools.Encrypt(json, AppKey);// 入件受益人列表信息 [必填] 子对象
             }
         }
         #endregion

@@ -382,7 +382,7 @@ public class WxAuthApplyRequest : BaseRequest
         {
             // Uses the same settings as the getter, so the encrypted text is the JSON the getter
             // would otherwise have sent.
-            string ContactInfoJson = Newtonsoft.Json.JsonConvert.SerializeObject(
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(
                ContactInfo,
                new Newtonsoft.Json.JsonSerializerSettings
                {
@@ -391,11 +391,11 @@ public class WxAuthApplyRequest : BaseRequest
 
             // Stored in the backing field, so from now on the contactInfo getter returns this
             // ciphertext.
-            _ContactInfoJson = FentetecTools.Encrypt(ContactInfoJson, AppKey);
+            _ContactInfoJson = FentetecTools.Encrypt(json, AppKey);
         }
         if (BusinessLicenceInfo != null)
         {
-            var Param = Newtonsoft.Json.JsonConvert.SerializeObject(
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(
                BusinessLicenceInfo,
                new Newtonsoft.Json.JsonSerializerSettings
                {
@@ -403,11 +403,11 @@ public class WxAuthApplyRequest : BaseRequest
                });
 
             // From now on the businessLicenceInfo getter returns this ciphertext.
-            _BusinessLicenceInfoJson = FentetecTools.Encrypt(Param, AppKey);
+            _BusinessLicenceInfoJson = FentetecTools.Encrypt(json, AppKey);
         }
         if (CertificateInfo != null)
         {
-            var Param = Newtonsoft.Json.JsonConvert.SerializeObject(
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(
                CertificateInfo,
                new Newtonsoft.Json.JsonSerializerSettings
                {
@@ -415,13 +415,13 @@ public class WxAuthApplyRequest : BaseRequest
                });
 
             // From now on the certificateInfo getter returns this ciphertext.
-            _CertificateInfoJson = FentetecTools.Encrypt(Param, AppKey);
+            _CertificateInfoJson = FentetecTools.Encrypt(json, AppKey);
         }
         // True by default because of the initializer, so identification details are encrypted even
         // when left empty.
         if (IdentificationInfo != null)
         {
-            string Param = Newtonsoft.Json.JsonConvert.SerializeObject(
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(
                IdentificationInfo,
                new Newtonsoft.Json.JsonSerializerSettings
                {
@@ -429,12 +429,12 @@ public class WxAuthApplyRequest : BaseRequest
                });
 
             // From now on the identificationInfo getter returns this ciphertext.
-            _IdentificationInfoJson = FentetecTools.Encrypt(Param, AppKey);
+            _IdentificationInfoJson = FentetecTools.Encrypt(json, AppKey);
         }
         // An empty list is not skipped. It encrypts the text "[]".
         if (UboInfoList != null)
         {
-            string Param = Newtonsoft.Json.JsonConvert.SerializeObject(
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(
                UboInfoList,
                new Newtonsoft.Json.JsonSerializerSettings
                {
@@ -442,7 +442,7 @@ public class WxAuthApplyRequest : BaseRequest
                });
 
             // The whole list is encrypted as one string, not item by item.
-            _UboInfoListJson = FentetecTools.Encrypt(Param, AppKey);
+            _UboInfoListJson = FentetecTools.Encrypt(json, AppKey);
         }
     }
 }
