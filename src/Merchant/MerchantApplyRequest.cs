@@ -14,7 +14,7 @@ namespace QuasaRio.BraraRia.Models.Merchant
         /// API路径
         /// </summary>
         [JsonIgnore]
-        internal new string ApiUrl => "merchant/apply";
+        internal string ApiUrl => "merchant/apply";
 
         #region 商户基本信息 (必填)
         /// <summary>
