@@ -209,18 +209,18 @@ namespace QuasaRio.BraraRia.Finance
 
             // Queries first using the caller's transfer number so that a transfer already
             // completed is not applied for a second time.
-            var query_result = await QueryBatchTransfer(new QueryBatchTransferRequest()
+            var queryResult = await QueryBatchTransfer(new QueryBatchTransferRequest()
             {
                 OutTransferNo = request.OutTransferNo,
             });
             // On success the existing record is returned and no new transfer is placed.
-            if (query_result.IsSucceed)
+            if (queryResult.IsSucceed)
             {
-                return query_result;
+                return queryResult;
             }
             // The apply result is not inspected; the follow-up query below is what reports the
             // outcome to the caller.
-            var transfer_apply = await BatchTransferApply(new BatchTransferApplyRequest()
+            await BatchTransferApply(new BatchTransferApplyRequest()
             {
                 MerchantNo = request.MerchantNo,
                 NotifyUrl = request.NotifyUrl,
@@ -239,13 +239,13 @@ namespace QuasaRio.BraraRia.Finance
             });
             // Queried again after applying, so the caller gets the provider's recorded state; if
             // the transfer is still processing this may not yet report success.
-            query_result = await QueryBatchTransfer(new QueryBatchTransferRequest()
+            queryResult = await QueryBatchTransfer(new QueryBatchTransferRequest()
             {
                 OutTransferNo = request.OutTransferNo,
             });
             // A failed or pending result is returned as is, never retried, so callers must check
             // IsSucceed themselves.
-            return query_result;
+            return queryResult;
         }
 
     }
