@@ -39,16 +39,14 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.AppID = options.AppID;
         request.Sign(options.PrivateKey);
         // Logs the whole signing string, which contains every non-empty request field.
-        var test = request.TestSign();
-        logger.LogInformation($"{test}");
+        logger.LogInformation(request.TestSign());
         // Serialized with default settings, so null fields go out as JSON null. Sign skips them
         // because their text is empty.
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
         // Throws only when the body parses to null. An HTTP error status is not checked, so a JSON
         // error body still deserializes and shows up through IsSucceed.
-        var result = JsonConvert.DeserializeObject<UploadImageResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<UploadImageResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -66,8 +64,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
         // The status code is ignored here. Read the outcome from result.IsSucceed.
-        var result = JsonConvert.DeserializeObject<UploadFileResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<UploadFileResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -93,8 +90,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         });
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(jsonString, System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantApplyResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantApplyResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -111,8 +107,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantApplyStatusResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantApplyStatusResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -128,8 +123,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -145,8 +139,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantSignUrlResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantSignUrlResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -163,8 +156,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantContractFileResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantContractFileResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -183,8 +175,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantBaseModifyResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantBaseModifyResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -201,8 +192,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantFeeModifyResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantFeeModifyResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -218,8 +208,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantSettleModifyResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantSettleModifyResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -236,8 +225,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantAccountResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantAccountResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -253,8 +241,7 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<MerchantSettleApplyResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<MerchantSettleApplyResult>(content) ?? throw new Exception("返回值解析异常");
     }
 
     /// <summary>
@@ -271,7 +258,6 @@ public class FenteTecMerchant : IFenteTecMerchant
         request.Sign(options.PrivateKey);
         var httpResult = await httpClient.PostAsync(request.ApiUrl, new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json"));
         var content = await httpResult.Content.ReadAsStringAsync();
-        var result = JsonConvert.DeserializeObject<QueryWxAliMchInfoResult>(content) ?? throw new Exception("返回值解析异常");
-        return result;
+        return JsonConvert.DeserializeObject<QueryWxAliMchInfoResult>(content) ?? throw new Exception("返回值解析异常");
     }
 }
